@@ -1,0 +1,74 @@
+using System.ComponentModel; //using这个可以使用Description属性
+
+namespace SunStudio
+{
+    class CIRF
+    {
+        int x;
+        int y;
+        int r;
+        byte foreColor;
+
+        [Description("圆心的横坐标")]
+        public int X
+        {
+            get
+            {
+                return x;
+            }
+
+            set
+            {
+                x = value;
+            }
+        }
+
+        [Description("圆心的纵坐标")]
+        public int Y
+        {
+            get
+            {
+                return y;
+            }
+
+            set
+            {
+                y = value;
+            }
+        }
+
+        [Description("圆的填充颜色值")]
+        public byte ForeColor
+        {
+            get
+            {
+                return foreColor;
+            }
+
+            set
+            {
+                foreColor = value;
+            }
+        }
+
+        [Description("圆的半径")]
+        public int R
+        {
+            get
+            {
+                return r;
+            }
+
+            set
+            {
+                r = value;
+            }
+        }
+        public static UICommandBase UIInfo = new
+        UICommandBase(9, "画填充圆指令", "CIRF(X, Y, R, ForeColor)", "CIRF");
+        public CIRF()
+        {
+
+        }
+    }
+}

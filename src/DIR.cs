@@ -1,0 +1,34 @@
+using System.ComponentModel; //using这个可以使用Description属性
+
+namespace SunStudio
+{
+    class DIR
+    {
+        public enum hhorvv:byte
+        {
+            Hmode,Vmode
+        };
+        private hhorvv horv;
+
+        [Description("横屏（Hmode）或者竖屏（Vmode）显示")]
+        public hhorvv HorV
+        {
+            get
+            {
+                return horv;
+            }
+
+            set
+            {
+                horv = value;
+            }
+        }
+
+        public static UICommandBase UIInfo = new
+        UICommandBase(2, "横竖屏切换", "DIR(HorV)", "DIR");
+        public DIR()
+        {
+
+        }
+    }
+}
