@@ -52,7 +52,7 @@ namespace SunStudio
         }
 
         [Description("要显示的字符")]
-        string Str
+        public string Str
         {
             get
             {

@@ -13,7 +13,18 @@ namespace SunStudio
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            register reg = new register();
+            //未注册时先注册，关闭注册窗口则退出
+            if (!reg.isRegistried())
+            {
+                if (new FormRegister(reg).ShowDialog() != DialogResult.OK || !reg.isRegistried())
+                {
+                    return;
+                }
+            }
             Application.Run(new FormMain());
+            //记录一次使用
+            reg.close();
         }
     }
 }
