@@ -4,14 +4,14 @@ namespace SunStudio
 {
     class DIR
     {
-        public enum hhorvv:byte
+        public enum enumHorV:byte
         {
             Hmode,Vmode
         };
-        private hhorvv horv;
+        private enumHorV horv;
 
         [Description("横屏（Hmode）或者竖屏（Vmode）显示")]
-        public hhorvv HorV
+        public enumHorV HorV
         {
             get
             {

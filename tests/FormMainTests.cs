@@ -35,7 +35,7 @@ public class FormMainTests
         {
             form.Show();
             Compose(form, "DC16", c => { DC16 dc = (DC16)c; dc.X = 0; dc.Y = 16; dc.Str = "Hello"; dc.ForeColor = 1; });
-            Compose(form, "DIR", c => ((DIR)c).HorV = DIR.hhorvv.Vmode);
+            Compose(form, "DIR", c => ((DIR)c).HorV = DIR.enumHorV.Vmode);
             string text = Compose(form, "FSIMG", c => { FSIMG img = (FSIMG)c; img.Num = 2; img.Width = 240; img.Height = 320; img.Mode = FSIMG.enumMode.Transparency; });
             Assert.Equal(new[] { "DC16(0,16,'Hello',1);", "DIR(1);", "FSIMG(2,0,0,240,320,1);", "" }, text.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
         }
